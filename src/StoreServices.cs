@@ -148,6 +148,13 @@ namespace ThirdPartyUseServices
                 new XElement("Barred", address.Barred == true));
         }
 
+        private static XElement ContactXml(People people)
+        {
+            AdressDetaile address = people.AddressID == null ? null : people.AdressDetaile;
+            return new XElement("Contact", new XElement("ID", people.ID), new XElement("Phone", people.Phone),
+                address == null ? null : AddressXml(address));
+        }
+
         /// <summary>The value of the element converted to a StoreProfile property's type.</summary>
         private static object ToPropertyType(XElement element, Type type)
         {
@@ -272,9 +279,7 @@ namespace ThirdPartyUseServices
             {
                 List<People> people = db.GetTable<People>().Where(p => p.Phone == value).ToList();
                 if (people.Count == 0) return Fail(StoreID, "No contact has the phone " + value);
-                return Done(StoreID, new XElement("Contacts", people.Select(p => new XElement("Contact",
-                    new XElement("ID", p.ID), new XElement("Phone", p.Phone),
-                    p.AdressDetaile == null ? null : AddressXml(p.AdressDetaile)))).ToString());
+                return Done(StoreID, new XElement("Contacts", people.Select(ContactXml)).ToString());
             }
         }
 

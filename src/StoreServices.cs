@@ -92,8 +92,8 @@ namespace ThirdPartyUseServices
         }
 
         /// <summary>
-        /// Among the active stores of the country (any when null) that serve the first of the postcodes
-        /// that any store serves, the one with the lowest CurrentDLVTime.
+        /// For the first of the postcodes that an active store of the country (any when null) serves,
+        /// the one of those stores with the lowest CurrentDLVTime; a store with none comes last.
         /// </summary>
         private static StoreProfile Nearest(CyviMexDataContext db, int? countery, params string[] postCodes)
         {

@@ -217,9 +217,10 @@ namespace ThirdPartyUseServices
             return Done(StoreID, store.Menu?.ToString());
         }
 
+        /// <summary>The Menu element; an empty one for an unknown store or none, as a null XElement cannot be sent.</summary>
         public XElement GetMenuXMl_1(string StoreID)
         {
-            return FindStore(StoreID)?.Menu;
+            return FindStore(StoreID)?.Menu ?? new XElement("Menu");
         }
 
         public XElement AllstoreUK()

@@ -139,7 +139,7 @@ namespace Tests
             Assert.Equal("Menu", service.GetMenuXMl_1("S1").Name.LocalName);
             Assert.Equal("", service.GetMenu("unknown"));
             Assert.False(service.GetMenuXMl("unknown").Success);
-            Assert.Null(service.GetMenuXMl_1("unknown"));
+            Assert.False(service.GetMenuXMl_1("unknown").HasElements);
         }
 
         [Fact]

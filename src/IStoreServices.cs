@@ -87,11 +87,12 @@ namespace ThirdPartyUseServices
         [WebGet]
         WPMessage GetContactsByPhone(string StoreID, string value);
         /// <summary>
-        /// Bound to PUT, so x and y come from the URI path segments and are never read from a body.
+        /// Bound to PUT, so StoreID and Phone come from the URI path segments and are never read from a
+        /// body.
         /// </summary>
         [OperationContract]
-        [WebInvoke(UriTemplate = "/Register/{x}/{y}", Method = "PUT")]
-        WPMessage CreatePeopleInDataSource(string x, string y);
+        [WebInvoke(UriTemplate = "/Register/{StoreID}/{Phone}", Method = "PUT")]
+        WPMessage CreatePeopleInDataSource(string StoreID, string Phone);
 
 
         /// <summary>
@@ -142,7 +143,7 @@ namespace ThirdPartyUseServices
         [OperationContract]
         [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json
         , ResponseFormat = WebMessageFormat.Json)]
-        WPMessage SaveStoreUrlServices(WPMessage Data);
+        WPMessage SaveStoreUrlServices(WPMessage Msg);
 
 
         [OperationContract]

@@ -284,18 +284,18 @@ namespace ThirdPartyUseServices
             }
         }
 
-        public WPMessage CreatePeopleInDataSource(string x, string y)
+        public WPMessage CreatePeopleInDataSource(string StoreID, string Phone)
         {
-            StoreProfile store = FindStore(x);
-            if (store == null) return Fail(x, "Unknown store");
+            StoreProfile store = FindStore(StoreID);
+            if (store == null) return Fail(StoreID, "Unknown store");
             using (CyviMexDataContext db = Open(store.connectionString))
             {
-                People existing = db.GetTable<People>().FirstOrDefault(p => p.Phone == y);
-                if (existing != null) return Fail(x, "The phone is already registered", existing.ID.ToString());
-                People people = new People { Phone = y };
+                People existing = db.GetTable<People>().FirstOrDefault(p => p.Phone == Phone);
+                if (existing != null) return Fail(StoreID, "The phone is already registered", existing.ID.ToString());
+                People people = new People { Phone = Phone };
                 db.GetTable<People>().InsertOnSubmit(people);
                 db.SubmitChanges();
-                return Done(x, people.ID.ToString());
+                return Done(StoreID, people.ID.ToString());
             }
         }
 
@@ -397,17 +397,17 @@ namespace ThirdPartyUseServices
             }
         }
 
-        public WPMessage SaveStoreUrlServices(WPMessage Data)
+        public WPMessage SaveStoreUrlServices(WPMessage Msg)
         {
-            XElement urls = ParseXml(Data.Data);
-            if (urls == null) return Fail(Data.StoreID, "Data is not well-formed XML");
+            XElement urls = ParseXml(Msg.Data);
+            if (urls == null) return Fail(Msg.StoreID, "Data is not well-formed XML");
             using (CyviMexDataContext db = Open(null))
             {
-                StoreProfile store = FindStore(db, Data.StoreID);
-                if (store == null) return Fail(Data.StoreID, "Unknown store");
+                StoreProfile store = FindStore(db, Msg.StoreID);
+                if (store == null) return Fail(Msg.StoreID, "Unknown store");
                 store.SrvServicesUrl = urls;
                 db.SubmitChanges();
-                return Done(Data.StoreID, null);
+                return Done(Msg.StoreID, null);
             }
         }
 
